@@ -310,6 +310,12 @@ namespace DipPic
                                                         }
                                                     }
 
+                                                    // 最後のグループのあとは切り出さない
+                                                    if (j == 1)
+                                                    {
+                                                        break;
+                                                    }
+
                                                     value = value.Substring(9);
                                                 }
                                             }
@@ -400,7 +406,6 @@ namespace DipPic
             if (!SerialPort1.IsOpen)
             {
                 // シリアルポートに受信データが無い場合は何もしない
-                SerialPort1.DiscardInBuffer();
                 return;
             }
 
@@ -413,7 +418,7 @@ namespace DipPic
             // 受信したデータを表示する
             AnalyzeTextDelegate AnalyzeTextEvent = new AnalyzeTextDelegate(AnalyzeText);
             // 受信したデータを表示する
-            Invoke(AnalyzeTextEvent, new object[] { str });
+            BeginInvoke(AnalyzeTextEvent, new object[] { str });
         }
         #endregion
 
@@ -746,7 +751,7 @@ namespace DipPic
             {
                 if (SerialPort1.IsOpen)
                 {
-                    SerialPort1.Write("Y4=0" + vbCr + vbLf);
+                    SerialPort1.Write("Y04=0" + vbCr + vbLf);
                 }
             }
             RichTextBox1.Select();
@@ -765,7 +770,7 @@ namespace DipPic
             {
                 if (SerialPort1.IsOpen)
                 {
-                    SerialPort1.Write("Y5=0" + vbCr + vbLf);
+                    SerialPort1.Write("Y05=0" + vbCr + vbLf);
                 }
             }
             RichTextBox1.Select();
@@ -1122,7 +1127,7 @@ namespace DipPic
 
                 // 受信しきい値（設定値バイト以上受信したらDataReceivedイベントを発生させる）  
                 // Receive threshold (setting value byte or more receive the DataReceived event)
-                SerialPort1.ReceivedBytesThreshold = 256;
+                SerialPort1.ReceivedBytesThreshold = 1;
 
                 // RTSを使用するかどうか
                 // Whether to use the RTS

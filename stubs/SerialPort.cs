@@ -60,6 +60,7 @@ namespace System.IO.Ports
             public int Fd;
             public volatile bool Closed;
             public readonly StringBuilder Buffer = new StringBuilder();
+            public readonly object Events = new object();
         }
 
         private Session session;
@@ -121,13 +122,16 @@ namespace System.IO.Ports
 
         public void Close()
         {
-            // 読み取りスレッドは待たない（DataReceived の処理が画面のスレッドを待っていることがある）
+            // フレームワークと同じく、処理中の DataReceived が終わるまで待つ
             // ファイルは読み取りスレッドが閉じる
             var closing = session;
             session = null;
             if (closing != null)
             {
-                closing.Closed = true;
+                lock (closing.Events)
+                {
+                    closing.Closed = true;
+                }
             }
         }
 
@@ -166,9 +170,12 @@ namespace System.IO.Ports
                         Monitor.PulseAll(opened);
                         reached = opened.Buffer.Length >= ReceivedBytesThreshold;
                     }
-                    if (reached && !opened.Closed)
+                    lock (opened.Events)
                     {
-                        DataReceived?.Invoke(this, new SerialDataReceivedEventArgs());
+                        if (reached && !opened.Closed)
+                        {
+                            DataReceived?.Invoke(this, new SerialDataReceivedEventArgs());
+                        }
                     }
                 }
             }
@@ -223,13 +230,10 @@ namespace System.IO.Ports
 
         public void DiscardInBuffer()
         {
-            var opened = session;
-            if (opened != null)
+            var opened = Current();
+            lock (opened)
             {
-                lock (opened)
-                {
-                    opened.Buffer.Clear();
-                }
+                opened.Buffer.Clear();
             }
         }
 

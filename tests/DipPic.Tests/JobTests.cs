@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Reflection;
+using System.Threading;
 using Xunit;
 
 namespace DipPic.Tests
@@ -61,6 +63,43 @@ namespace DipPic.Tests
                 Assert.False(form.SerialPort1.IsOpen);
                 Assert.True(form.Button1.Enabled);
                 Assert.False(form.GroupBox1.Enabled);
+
+                // 閉じたあとに届いた受信イベントは何もしない
+                typeof(Form1).GetMethod("SerialPort1_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form.SerialPort1, null });
+            }
+        }
+
+        [Fact]
+        public void CloseWhileReplyIsHandledDoesNotHang()
+        {
+            using (new PlcStandIn())
+            {
+                Exception error = null;
+                // 固まってもテストが止まらないよう、画面は別のスレッドで動かす
+                var thread = new Thread(() =>
+                {
+                    try
+                    {
+                        using (var window = new Window())
+                        {
+                            var form = window.Form;
+                            form.Button1.PerformClick();
+                            form.Button41.PerformClick();
+                            // 画面のスレッドが止まっている間に応答が届き、受信イベントが処理される
+                            Thread.Sleep(500);
+                            form.Button2.PerformClick();
+                            Assert.False(form.SerialPort1.IsOpen);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                }) { IsBackground = true };
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                Assert.True(thread.Join(20000));
+                Assert.Null(error);
             }
         }
 
@@ -181,6 +220,9 @@ namespace DipPic.Tests
             {
                 var form = window.Form;
                 form.Button1.PerformClick();
+                // Enter を使う前でもボタンの問合せに応答が表示される
+                window.Press(form.Button41.PerformClick);
+                Assert.Contains(" X00:0", form.RichTextBox1.Text);
                 foreach (var command in new[] { "X03=1", "Y01=1", "M02=1", "D02=x1F", "T01=1", "C02=1" })
                 {
                     window.Enter(command);

@@ -24,11 +24,14 @@ namespace DipPic.Tests
                 window.Receive(" Y:00100001\r\n>");
                 window.Receive(" M:00000001 10000000 00000000 00000000 00000000 00000000 00000000 00000010 \r\n>");
                 window.Receive(" T:00000010 10000000 \r\n>");
+                Assert.Equal(new[] { 1, 15 }, On(window.Field<BitArray>("T_array")));
+                // 最後のグループのあとにスペースがない応答
+                window.Receive(" T:00000001 10000000\r\n>");
                 window.Receive(" C:01000000\r\n>");
                 Assert.Equal(new[] { 2, 7 }, On(window.Field<BitArray>("X_array")));
                 Assert.Equal(new[] { 0, 5 }, On(window.Field<BitArray>("Y_array")));
                 Assert.Equal(new[] { 0, 15, 57 }, On(window.Field<BitArray>("M_array")));
-                Assert.Equal(new[] { 1, 15 }, On(window.Field<BitArray>("T_array")));
+                Assert.Equal(new[] { 0, 15 }, On(window.Field<BitArray>("T_array")));
                 Assert.Equal(new[] { 6 }, On(window.Field<BitArray>("C_array")));
             }
         }
