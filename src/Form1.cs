@@ -1413,40 +1413,25 @@ namespace DipPic
                 SerialPort1.ReadExisting();
                 retON = true;
             }
-            catch (UnauthorizedAccessException unauthorizedAccessExceptionCondition)
+            catch (UnauthorizedAccessException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(unauthorizedAccessExceptionCondition);
-                var ex = unauthorizedAccessExceptionCondition;
                 retON = false;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
-            catch (System.ArgumentOutOfRangeException argumentOutOfRangeExceptionCondition)
+            catch (System.ArgumentOutOfRangeException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(argumentOutOfRangeExceptionCondition);
-                var ex = argumentOutOfRangeExceptionCondition;
                 retON = false;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
-            catch (System.ArgumentException argumentExceptionCondition)
+            catch (System.ArgumentException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(argumentExceptionCondition);
-                var ex = argumentExceptionCondition;
                 retON = false;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
-            catch (System.InvalidOperationException invalidOperationExceptionCondition)
+            catch (System.InvalidOperationException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(invalidOperationExceptionCondition);
-                var ex = invalidOperationExceptionCondition;
                 retON = false;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
-            catch (System.IO.IOException ioExceptionCondition)
+            catch (System.IO.IOException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ioExceptionCondition);
-                var ex = ioExceptionCondition;
                 retON = false;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
 
             if (retON == false)
@@ -1470,10 +1455,8 @@ namespace DipPic
                     retData += SerialPort1.ReadLine() + "\n";
                 }
             }
-            catch (TimeoutException timeoutExceptionCondition)
+            catch (TimeoutException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(timeoutExceptionCondition);
-                var ex = timeoutExceptionCondition;
                 if (retData.IndexOf("X00:") >= 0)
                 {
                     retON = true;
@@ -1483,7 +1466,6 @@ namespace DipPic
                     retON = false;
                 }
 
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
 
             finally
@@ -1522,40 +1504,25 @@ namespace DipPic
                 SerialPort1.ReadExisting();
                 retON = true;
             }
-            catch (UnauthorizedAccessException unauthorizedAccessExceptionCondition)
+            catch (UnauthorizedAccessException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(unauthorizedAccessExceptionCondition);
-                var ex = unauthorizedAccessExceptionCondition;
                 retON = false;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
-            catch (System.ArgumentOutOfRangeException argumentOutOfRangeExceptionCondition)
+            catch (System.ArgumentOutOfRangeException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(argumentOutOfRangeExceptionCondition);
-                var ex = argumentOutOfRangeExceptionCondition;
                 retON = false;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
-            catch (System.ArgumentException argumentExceptionCondition)
+            catch (System.ArgumentException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(argumentExceptionCondition);
-                var ex = argumentExceptionCondition;
                 retON = false;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
-            catch (System.InvalidOperationException invalidOperationExceptionCondition)
+            catch (System.InvalidOperationException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(invalidOperationExceptionCondition);
-                var ex = invalidOperationExceptionCondition;
                 retON = false;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
-            catch (System.IO.IOException ioExceptionCondition)
+            catch (System.IO.IOException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ioExceptionCondition);
-                var ex = ioExceptionCondition;
                 retON = false;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
 
             if (retON == false)
@@ -1579,10 +1546,8 @@ namespace DipPic
                     retData += SerialPort1.ReadLine() + "\n";
                 }
             }
-            catch (TimeoutException timeoutExceptionCondition)
+            catch (TimeoutException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(timeoutExceptionCondition);
-                var ex = timeoutExceptionCondition;
                 if (retData.IndexOf("X00:") >= 0)
                 {
                     retON = true;
@@ -1592,7 +1557,6 @@ namespace DipPic
                     retON = false;
                 }
 
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
 
             finally
@@ -1630,39 +1594,24 @@ namespace DipPic
                 SerialPort1.Close();
                 return true;
             }
-            catch (UnauthorizedAccessException unauthorizedAccessExceptionCondition)
+            catch (UnauthorizedAccessException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(unauthorizedAccessExceptionCondition);
-                var ex = unauthorizedAccessExceptionCondition;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 return false;
             }
-            catch (System.ArgumentOutOfRangeException argumentOutOfRangeExceptionCondition)
+            catch (System.ArgumentOutOfRangeException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(argumentOutOfRangeExceptionCondition);
-                var ex = argumentOutOfRangeExceptionCondition;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 return false;
             }
-            catch (System.ArgumentException argumentExceptionCondition)
+            catch (System.ArgumentException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(argumentExceptionCondition);
-                var ex = argumentExceptionCondition;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 return false;
             }
-            catch (System.InvalidOperationException invalidOperationExceptionCondition)
+            catch (System.InvalidOperationException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(invalidOperationExceptionCondition);
-                var ex = invalidOperationExceptionCondition;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 return false;
             }
-            catch (System.IO.IOException ioExceptionCondition)
+            catch (System.IO.IOException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ioExceptionCondition);
-                var ex = ioExceptionCondition;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 return false;
             }
         }
@@ -1688,39 +1637,24 @@ namespace DipPic
                 SerialPort1.Close();
                 return true;
             }
-            catch (UnauthorizedAccessException unauthorizedAccessExceptionCondition)
+            catch (UnauthorizedAccessException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(unauthorizedAccessExceptionCondition);
-                var ex = unauthorizedAccessExceptionCondition;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 return false;
             }
-            catch (System.ArgumentOutOfRangeException argumentOutOfRangeExceptionCondition)
+            catch (System.ArgumentOutOfRangeException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(argumentOutOfRangeExceptionCondition);
-                var ex = argumentOutOfRangeExceptionCondition;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 return false;
             }
-            catch (System.ArgumentException argumentExceptionCondition)
+            catch (System.ArgumentException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(argumentExceptionCondition);
-                var ex = argumentExceptionCondition;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 return false;
             }
-            catch (System.InvalidOperationException invalidOperationExceptionCondition)
+            catch (System.InvalidOperationException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(invalidOperationExceptionCondition);
-                var ex = invalidOperationExceptionCondition;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 return false;
             }
-            catch (System.IO.IOException ioExceptionCondition)
+            catch (System.IO.IOException)
             {
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ioExceptionCondition);
-                var ex = ioExceptionCondition;
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                 return false;
             }
         }
