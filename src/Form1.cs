@@ -132,7 +132,7 @@ namespace DipPic
 
                 switch (cmd[0])
                 {
-                    case  var case1 when case1 == ' ':
+                    case ' ':
                         {
                             int intPos2 = cmd.IndexOf(":");
                             if (intPos2 >= 0 & cmd.Length >= (intPos2) + 1)
@@ -198,12 +198,11 @@ namespace DipPic
                                         {
                                             if (number >= 0)
                                             {
-                                                X_array.Set(number, Convert.ToBoolean(value == "0" ? false : true));
+                                                X_array.Set(number, value != "0");
                                             }
                                             else
                                             {
-                                            var loopTo = (int)0;
-                                                for (int i = 7; i >= loopTo; i += -1)
+                                                for (int i = 7; i >= 0; i--)
                                                 {
                                                     if ((value.Substring(i, 1) == "1"))
                                                     {
@@ -224,12 +223,11 @@ namespace DipPic
                                         {
                                             if (number >= 0)
                                             {
-                                                Y_array.Set(number, Convert.ToBoolean(value == "0" ? false : true));
+                                                Y_array.Set(number, value != "0");
                                             }
                                             else
                                             {
-                                            var loopTo1 = (int)2;
-                                                for (int i = 7; i >= loopTo1; i += -1)
+                                                for (int i = 7; i >= 2; i--)
                                                 {
                                                     if ((value.Substring(i, 1) == "1"))
                                                     {
@@ -250,14 +248,13 @@ namespace DipPic
                                         {
                                             if (number >= 0)
                                             {
-                                                M_array.Set(number, Convert.ToBoolean(value == "0" ? false : true));
+                                                M_array.Set(number, value != "0");
                                             }
                                             else
                                             {
                                                 for (int j = 0; j <= 7; j++)
                                                 {
-                                            var loopTo2 = (int)0;
-                                                    for (int i = 7; i >= loopTo2; i += -1)
+                                                    for (int i = 7; i >= 0; i--)
                                                     {
                                                         if ((value.Substring(i, 1) == "1"))
                                                         {
@@ -291,14 +288,13 @@ namespace DipPic
                                         {
                                             if (number >= 0)
                                             {
-                                                T_array.Set(number, Convert.ToBoolean(value == "0" ? false : true));
+                                                T_array.Set(number, value != "0");
                                             }
                                             else
                                             {
                                                 for (int j = 0; j <= 1; j++)
                                                 {
-                                            var loopTo3 = (int)0;
-                                                    for (int i = 7; i >= loopTo3; i += -1)
+                                                    for (int i = 7; i >= 0; i--)
                                                     {
                                                         if ((value.Substring(i, 1) == "1"))
                                                         {
@@ -327,12 +323,11 @@ namespace DipPic
                                         {
                                             if (number >= 0)
                                             {
-                                                C_array.Set(number, Convert.ToBoolean(value == "0" ? false : true));
+                                                C_array.Set(number, value != "0");
                                             }
                                             else
                                             {
-                                            var loopTo4 = (int)0;
-                                                for (int i = 7; i >= loopTo4; i += -1)
+                                                for (int i = 7; i >= 0; i--)
                                                 {
                                                     if ((value.Substring(i, 1) == "1"))
                                                     {
@@ -355,13 +350,13 @@ namespace DipPic
                             break;
                         }
 
-                    case  var case2 when case2 == 'R':
+                    case 'R':
                         {
                             Trace.WriteLine("R>");
                             break;
                         }
 
-                    case var case3 when case3 == '>':
+                    case '>':
                         {
                             Trace.WriteLine(">");
                             break;
@@ -462,8 +457,7 @@ namespace DipPic
         {
             string cmd;
             int index;
-            int DeviceCMD = DeviceFlag;
-            switch (DeviceCMD)
+            switch (DeviceFlag)
             {
                 case DEV_X_VAL:
                     {
@@ -519,8 +513,7 @@ namespace DipPic
             }
 
             ListBox1.Items.Clear();
-            var loopTo = (int)X_array.Length - 1;
-            for (index = 0; index <= loopTo; index++)
+            for (index = 0; index < X_array.Length; index++)
             {
                 if (X_array[index] == true)
                 {
@@ -533,8 +526,7 @@ namespace DipPic
             }
 
             ListBox2.Items.Clear();
-            var loopTo1 = (int)Y_array.Length - 1;
-            for (index = 0; index <= loopTo1; index++)
+            for (index = 0; index < Y_array.Length; index++)
             {
                 if (Y_array[index] == true)
                 {
@@ -547,8 +539,7 @@ namespace DipPic
             }
 
             ListBox5.Items.Clear();
-            var loopTo2 = (int)T_array.Length - 1;
-            for (index = 0; index <= loopTo2; index++)
+            for (index = 0; index < T_array.Length; index++)
             {
                 if (T_array[index] == true)
                 {
@@ -561,8 +552,7 @@ namespace DipPic
             }
 
             ListBox6.Items.Clear();
-            var loopTo3 = (int)C_array.Length - 1;
-            for (index = 0; index <= loopTo3; index++)
+            for (index = 0; index < C_array.Length; index++)
             {
                 if (C_array[index] == true)
                 {
@@ -575,8 +565,7 @@ namespace DipPic
             }
 
             ListBox3.Items.Clear();
-            var loopTo4 = (int)M_array.Length - 1;
-            for (index = 0; index <= loopTo4; index++)
+            for (index = 0; index < M_array.Length; index++)
             {
                 if (M_array[index] == true)
                 {
@@ -589,8 +578,7 @@ namespace DipPic
             }
 
             ListBox4.Items.Clear();
-            var loopTo5 = (int)D_array.Length - 1;
-            for (index = 0; index <= loopTo5; index++)
+            for (index = 0; index < D_array.Length; index++)
             {
                 ListBox4.Items.Add("D" + index + "=" + D_array[index]);
             }
