@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using static Microsoft.VisualBasic.Constants;
 
 namespace DipPic
@@ -344,7 +343,7 @@ namespace DipPic
                                         }
                                 }
 
-                                Trace.WriteLine("デバイス名：" + deivice + "番号" + Conversions.ToString(number) + "値" + value);
+                                Trace.WriteLine("デバイス名：" + deivice + "番号" + number + "値" + value);
                             }
 
                             break;
@@ -501,7 +500,7 @@ namespace DipPic
                         break;
                     }
             }
-            if (Operators.CompareString(cmd, "", false) != 0)
+            if (cmd != "")
             {
                 SerialPort1.Write(cmd);
             }
@@ -964,7 +963,7 @@ namespace DipPic
 
         private void TextBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Operators.CompareString(Conversions.ToString(e.KeyChar), vbCr, false) == 0)
+            if (e.KeyChar.ToString() == vbCr)
             {
                 // 受信しきい値を１にしておく
                 // Set the receive threshold to 1
@@ -1393,7 +1392,7 @@ namespace DipPic
                 throw new ArgumentOutOfRangeException("ポート番号が０以下です！");
             }
 
-            SerialPort1.PortName = "COM" + Conversions.ToString(number);
+            SerialPort1.PortName = "COM" + number;
             SerialPort1.ReceivedBytesThreshold = 100;
             try
             {
@@ -1574,7 +1573,7 @@ namespace DipPic
                 throw new System.ArgumentOutOfRangeException("ポート番号が０以下です！");
             }
 
-            SerialPort1.PortName = "COM" + Conversions.ToString(number);
+            SerialPort1.PortName = "COM" + number;
 
             try
             {
@@ -1648,20 +1647,20 @@ namespace DipPic
         }
         #endregion
 
-        private const string EXE_CMD = "R" + Microsoft.VisualBasic.Constants.vbCr + Microsoft.VisualBasic.Constants.vbLf;
+        private const string EXE_CMD = "R" + vbCr + vbLf;
         private const string EXE_PAUSE = "\u0003";
         private const string EXE_RESTART = "\u0001";
 
         private const string EXE_RESET = "\0";
-        private const string EXE_VIEW = "V" + Microsoft.VisualBasic.Constants.vbCr + Microsoft.VisualBasic.Constants.vbLf;
-        private const string SET_AD4 = "X04A" + Microsoft.VisualBasic.Constants.vbCr + Microsoft.VisualBasic.Constants.vbLf;
-        private const string SET_AD5 = "X05A" + Microsoft.VisualBasic.Constants.vbCr + Microsoft.VisualBasic.Constants.vbLf;
-        private const string SET_DI4 = "X04D" + Microsoft.VisualBasic.Constants.vbCr + Microsoft.VisualBasic.Constants.vbLf;
-        private const string SET_DI5 = "X05D" + Microsoft.VisualBasic.Constants.vbCr + Microsoft.VisualBasic.Constants.vbLf;
-        private const string GET_LIST = "L" + Microsoft.VisualBasic.Constants.vbCr + Microsoft.VisualBasic.Constants.vbLf;
+        private const string EXE_VIEW = "V" + vbCr + vbLf;
+        private const string SET_AD4 = "X04A" + vbCr + vbLf;
+        private const string SET_AD5 = "X05A" + vbCr + vbLf;
+        private const string SET_DI4 = "X04D" + vbCr + vbLf;
+        private const string SET_DI5 = "X05D" + vbCr + vbLf;
+        private const string GET_LIST = "L" + vbCr + vbLf;
         private const string GET_LIST_NUM = "L";
-        private const string PG_SET = "" + Microsoft.VisualBasic.Constants.vbCr + Microsoft.VisualBasic.Constants.vbLf;
-        private const string PG_INS = "I" + Microsoft.VisualBasic.Constants.vbCr + Microsoft.VisualBasic.Constants.vbLf;
+        private const string PG_SET = vbCr + vbLf;
+        private const string PG_INS = "I" + vbCr + vbLf;
 
         private const int DEV_X_VAL = 0;
         private const int DEV_Y_VAL = 1;
