@@ -71,16 +71,16 @@ namespace DipPic
 
             // 改行コードを検索する。
             intIndex = strText.IndexOf(SerialPort1.NewLine);
-            while ((intIndex >= 0))
+            while (intIndex >= 0)
             {
                 // 改行コードまでを１行として取り出す
-                strLine = strText.Substring(intPos, (intIndex - intPos));
+                strLine = strText.Substring(intPos, intIndex - intPos);
                 Trace.WriteLine(strLine);
                 RichTextBox1.AppendText(strLine + PG_SET);
 
                 cmdCheck(strLine);
 
-                if ((strText.Length < (intIndex + 2)))
+                if (strText.Length < intIndex + 2)
                 {
                     break;
                 }
@@ -91,9 +91,9 @@ namespace DipPic
             }
 
             string cmdIn = "R>";
-            if ((strText.EndsWith(cmdIn)))
+            if (strText.EndsWith(cmdIn))
             {
-                strLine = strText.Substring(intPos, (strText.Length - intPos));
+                strLine = strText.Substring(intPos, strText.Length - intPos);
                 RichTextBox1.AppendText(strLine);
                 Trace.Write(strLine);
                 intPos = strText.Length;
@@ -101,9 +101,9 @@ namespace DipPic
             else
             {
                 string dipOut = ">";
-                if ((strText.EndsWith(dipOut)))
+                if (strText.EndsWith(dipOut))
                 {
-                    strLine = strText.Substring(intPos, (strText.Length - intPos));
+                    strLine = strText.Substring(intPos, strText.Length - intPos);
                     RichTextBox1.AppendText(strLine);
                     Trace.Write(strLine);
                     intPos = strText.Length;
@@ -120,7 +120,7 @@ namespace DipPic
                 if (cmd.StartsWith("\u0005"))
                 {
                     int intPos = cmd.IndexOf("=");
-                    if (intPos >= 0 & cmd.Length >= (intPos) + 1)
+                    if (intPos >= 0 && cmd.Length >= intPos + 1)
                     {
                         string deivice = cmd.Substring(1, intPos - 1);
                         int number = Convert.ToInt16(cmd.Substring(intPos - 2, 2));
@@ -134,7 +134,7 @@ namespace DipPic
                     case ' ':
                         {
                             int intPos2 = cmd.IndexOf(":");
-                            if (intPos2 >= 0 & cmd.Length >= (intPos2) + 1)
+                            if (intPos2 >= 0 && cmd.Length >= intPos2 + 1)
                             {
                                 string deivice = cmd.Substring(1, 1);
                                 string value = cmd.Substring(intPos2 + 1);
@@ -203,7 +203,7 @@ namespace DipPic
                                             {
                                                 for (int i = 7; i >= 0; i--)
                                                 {
-                                                    if ((value.Substring(i, 1) == "1"))
+                                                    if (value.Substring(i, 1) == "1")
                                                     {
                                                         X_array.Set(7 - i, true);
                                                     }
@@ -228,7 +228,7 @@ namespace DipPic
                                             {
                                                 for (int i = 7; i >= 2; i--)
                                                 {
-                                                    if ((value.Substring(i, 1) == "1"))
+                                                    if (value.Substring(i, 1) == "1")
                                                     {
                                                         Y_array.Set(7 - i, true);
                                                     }
@@ -255,7 +255,7 @@ namespace DipPic
                                                 {
                                                     for (int i = 7; i >= 0; i--)
                                                     {
-                                                        if ((value.Substring(i, 1) == "1"))
+                                                        if (value.Substring(i, 1) == "1")
                                                         {
                                                             M_array.Set(7 - i + j * 8, true);
                                                         }
@@ -295,7 +295,7 @@ namespace DipPic
                                                 {
                                                     for (int i = 7; i >= 0; i--)
                                                     {
-                                                        if ((value.Substring(i, 1) == "1"))
+                                                        if (value.Substring(i, 1) == "1")
                                                         {
                                                             T_array.Set(7 - i + j * 8, true);
                                                         }
@@ -328,7 +328,7 @@ namespace DipPic
                                             {
                                                 for (int i = 7; i >= 0; i--)
                                                 {
-                                                    if ((value.Substring(i, 1) == "1"))
+                                                    if (value.Substring(i, 1) == "1")
                                                     {
                                                         C_array.Set(7 - i, true);
                                                     }
@@ -363,19 +363,19 @@ namespace DipPic
 
                     default:
                         {
-                            if ((cmd == "X04D"))
+                            if (cmd == "X04D")
                             {
                                 Trace.WriteLine(cmd);
                             }
-                            else if ((cmd == "X04A"))
+                            else if (cmd == "X04A")
                             {
                                 Trace.WriteLine(cmd);
                             }
-                            else if ((cmd == "X05D"))
+                            else if (cmd == "X05D")
                             {
                                 Trace.WriteLine(cmd);
                             }
-                            else if ((cmd == "X05A"))
+                            else if (cmd == "X05A")
                             {
                                 Trace.WriteLine(cmd);
                             }
