@@ -122,10 +122,10 @@ namespace DipPic
                     int intPos = cmd.IndexOf("=");
                     if (intPos >= 0 && cmd.Length >= intPos + 1)
                     {
-                        string deivice = cmd.Substring(1, intPos - 1);
+                        string device = cmd.Substring(1, intPos - 1);
                         int number = Convert.ToInt16(cmd.Substring(intPos - 2, 2));
                         string value = cmd.Substring(intPos + 1);
-                        Trace.WriteLine(deivice + "///" + value);
+                        Trace.WriteLine(device + "///" + value);
                     }
                 }
 
@@ -136,7 +136,7 @@ namespace DipPic
                             int intPos2 = cmd.IndexOf(":");
                             if (intPos2 >= 0 && cmd.Length >= intPos2 + 1)
                             {
-                                string deivice = cmd.Substring(1, 1);
+                                string device = cmd.Substring(1, 1);
                                 string value = cmd.Substring(intPos2 + 1);
                                 int number;
 
@@ -146,11 +146,11 @@ namespace DipPic
                                 }
                                 else
                                 {
-                                    // Okの場合はスペースなので-1に変換しておく回
+                                    // Okの場合はスペースなので-1に変換しておく
                                     number = -1;
                                 }
 
-                                switch (deivice ?? "")
+                                switch (device)
                                 {
                                     case "D":
                                         {
@@ -343,7 +343,7 @@ namespace DipPic
                                         }
                                 }
 
-                                Trace.WriteLine("デバイス名：" + deivice + "番号" + number + "値" + value);
+                                Trace.WriteLine("デバイス名：" + device + "番号" + number + "値" + value);
                             }
 
                             break;
@@ -1120,11 +1120,11 @@ namespace DipPic
                 // Whether to use the RTS
                 SerialPort1.RtsEnable = false;
 
-                // 改行コードの設定（Readleneメソッドで取り込む）
-                // Line feed character setting (Readlene method to capture)
+                // 改行コードの設定（ReadLineメソッドで取り込む）
+                // Line feed character setting (ReadLine method to capture)
                 SerialPort1.Handshake = System.IO.Ports.Handshake.XOnXOff;
                 SerialPort1.NewLine = PG_SET;
-                // ReadTimeOut
+                // ReadTimeout
                 SerialPort1.ReadTimeout = 500;
 
                 ListBox1.Items.Clear();
